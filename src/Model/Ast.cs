@@ -2,6 +2,14 @@ using System.Collections.Generic;
 
 namespace CorrectTemplate.Model
 {
+	public interface IHtmlData
+	{
+	}
+
+	public interface IHtmlProperty
+	{
+	}
+
 	public class StringProperty : IHtmlProperty
 	{
 		public string Name;

@@ -200,7 +200,7 @@ public class CTemplateParser : Parser
             			    {
             			    	PushFollow(FOLLOW_attrib_in_attribset104);
             			    	@as = attrib();
-            			    	followingStackPointer_--;
+            			    	PopFollow();
 
             			    	value.Add(@as);
             			    
@@ -251,7 +251,7 @@ public class CTemplateParser : Parser
             	Match(input,IDENT,FOLLOW_IDENT_in_btag129); 
             	PushFollow(FOLLOW_attribset_in_btag133);
             	@as = attribset();
-            	followingStackPointer_--;
+            	PopFollow();
 
             			value = new Tag(IDENT1.Text, @as);
             	
@@ -385,7 +385,7 @@ public class CTemplateParser : Parser
                     	Match(input,16,FOLLOW_16_in_elem189); 
                     	PushFollow(FOLLOW_code_in_elem193);
                     	y = code();
-                    	followingStackPointer_--;
+                    	PopFollow();
 
                     	Match(input,17,FOLLOW_17_in_elem195); 
                     			value = new LanguageSwitch(x.Text, y);
@@ -399,7 +399,7 @@ public class CTemplateParser : Parser
                     	Match(input,16,FOLLOW_16_in_elem204); 
                     	PushFollow(FOLLOW_code_in_elem208);
                     	y = code();
-                    	followingStackPointer_--;
+                    	PopFollow();
 
                     	Match(input,17,FOLLOW_17_in_elem210); 
                     			value = new LanguageSwitch("*", y);
@@ -434,7 +434,7 @@ public class CTemplateParser : Parser
                     {
                     	PushFollow(FOLLOW_btag_in_elem246);
                     	be = btag();
-                    	followingStackPointer_--;
+                    	PopFollow();
 
                     	// After the open tag, '>' (14) means a body and end tag follow, '/>' (21)
                     	// means a self-closing tag.
@@ -463,11 +463,11 @@ public class CTemplateParser : Parser
                     	        	Match(input,14,FOLLOW_14_in_elem253); 
                     	        	PushFollow(FOLLOW_code_in_elem257);
                     	        	c = code();
-                    	        	followingStackPointer_--;
+                    	        	PopFollow();
 
                     	        	PushFollow(FOLLOW_etag_in_elem261);
                     	        	ed = etag();
-                    	        	followingStackPointer_--;
+                    	        	PopFollow();
 
                     	        			value = new PairTag(be, c, ed);
                     	        	
@@ -545,7 +545,7 @@ public class CTemplateParser : Parser
             			    {
             			    	PushFollow(FOLLOW_elem_in_code300);
             			    	el = elem();
-            			    	followingStackPointer_--;
+            			    	PopFollow();
 
             			    	// elem can return null after a reported error, so Set may hold
             			    	// null entries.

@@ -4,9 +4,10 @@ using Antlr.Runtime;
 namespace  CorrectTemplate.Model
 {
 /// <summary>
-/// Lexer for the CTemplate token stream read by CTemplateParser. Token types are those of
-/// CTemplateParser.tokenNames. A character that starts no token, or a string, phrase or free text
-/// left open at the end of the input, is reported through ReportError and passed over.
+/// Lexer for the CTemplate token stream read by CTemplateParser. Token types are CTemplateParser's
+/// constants, and the literal tokens 11 to 21 of its tokenNames are named T__11 to T__21 here. A
+/// character that starts no token, or a string, phrase or free text left open at the end of the
+/// input, is reported through ReportError and passed over.
 /// </summary>
 public class CTemplateLexer : Lexer
 {
@@ -21,12 +22,6 @@ public class CTemplateLexer : Lexer
     public const int T__19 = 19;
     public const int T__20 = 20;
     public const int T__21 = 21;
-    public const int INTEGER = 9;
-    public const int WS = 10;
-    public const int FREEDATA = 7;
-    public const int IDENT = 4;
-    public const int STCON = 5;
-    public const int PHRASE = 6;
 
     public CTemplateLexer(ICharStream input)
 		: base(input)
@@ -130,7 +125,7 @@ public class CTemplateLexer : Lexer
         {
             MatchAny(); 
         } while ( IsIdentPart(input.LA(1)) );
-        state.type = IDENT;
+        state.type = CTemplateParser.IDENT;
     }
     // $ANTLR end "IDENT"
 
@@ -138,7 +133,7 @@ public class CTemplateLexer : Lexer
     public void mSTCON()
     {
         mDelimited('"', '"');
-        state.type = STCON;
+        state.type = CTemplateParser.STCON;
     }
     // $ANTLR end "STCON"
 
@@ -146,7 +141,7 @@ public class CTemplateLexer : Lexer
     public void mPHRASE()
     {
         mDelimited('[', ']');
-        state.type = PHRASE;
+        state.type = CTemplateParser.PHRASE;
     }
     // $ANTLR end "PHRASE"
 
@@ -154,7 +149,7 @@ public class CTemplateLexer : Lexer
     public void mFREEDATA()
     {
         mDelimited('\'', '\'');
-        state.type = FREEDATA;
+        state.type = CTemplateParser.FREEDATA;
     }
     // $ANTLR end "FREEDATA"
 
@@ -174,7 +169,7 @@ public class CTemplateLexer : Lexer
         {
             MatchAny(); 
         } while ( input.LA(1) >= '0' && input.LA(1) <= '9' );
-        state.type = INTEGER;
+        state.type = CTemplateParser.INTEGER;
     }
     // $ANTLR end "INTEGER"
 
@@ -185,7 +180,7 @@ public class CTemplateLexer : Lexer
         {
             MatchAny(); 
         } while ( IsWS(input.LA(1)) );
-        state.type = WS;
+        state.type = CTemplateParser.WS;
         state.channel = Hidden;
     }
     // $ANTLR end "WS"

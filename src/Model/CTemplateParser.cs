@@ -99,7 +99,6 @@ public class CTemplateParser : Parser
             			case 1 :
             			    {
             			    	Match(input,11,FOLLOW_11_in_url50); 
-            			    	input.LT(1);
             			    	Match(input,IDENT,FOLLOW_IDENT_in_url54); 
             			    
             			    }
